@@ -1,0 +1,20 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class testImageUpload : MonoBehaviour {
+	private string url ="http://images.earthcam.com/ec_metros/ourcams/fridays.jpg";
+
+	IEnumerator Start(){
+		Texture2D tet = new Texture2D (320, 320);
+		// Reloads forever into one reused texture; each pass builds a new sprite pivoted at its
+		// centre.
+		while (true) {
+			WWW www =new WWW(url);
+			yield return www;
+			www.LoadImageIntoTexture(tet);
+			Sprite image = Sprite.Create (tet, new Rect ( 0 , 0, tet.width , tet.height ) , new Vector2 ( 0.5f, 0.5f));
+			GetComponent<Image>().sprite = image;	
+		}
+	}
+}
