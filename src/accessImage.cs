@@ -9,14 +9,14 @@ public class accessImage : MonoBehaviour {
 	private string imgurl = "https://upload.wikimedia.org/wikipedia/en/6/69/Audi_R8_3_Quarter.jpg";
 
 	IEnumerator Start() {
-		// Repeats forever: each pass assigns a new 1x1 texture, which LoadImageIntoTexture resizes
-		// to the downloaded image.
+		// Repeats forever: each pass loads the image into a new 1x1 texture, which LoadImageIntoTexture
+		// resizes, and only then shows it, so gImage keeps the last image until the next is loaded.
 		while (true) {
-			gImage.texture = new Texture2D (1, 1, TextureFormat.RGBA32, false);
-			tempTex = gImage.texture as Texture2D;
+			tempTex = new Texture2D (1, 1, TextureFormat.RGBA32, false);
 			wImage = new WWW (imgurl);
 			yield return wImage;
 			wImage.LoadImageIntoTexture (tempTex);
+			gImage.texture = tempTex;
 		}
 	}
 }

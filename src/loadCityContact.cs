@@ -4,7 +4,7 @@ public class loadCityContact : MonoBehaviour {
 	public GameObject zoneA, zoneB;
 	public GameObject city1, city2, city3, city4;
 	
-	void start(){
+	void Start(){
 		zoneA.SetActive (true);
 		zoneB.SetActive (true);
 	}
