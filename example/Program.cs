@@ -1,5 +1,5 @@
-// The example does the engine's and the scene's part and no more: it builds one scene and plays it
-// 8 s, then 1 s after each argument, a key (Escape) or a button (a public method, as loadCity2).
+// The example does the scene's part: it builds one scene and plays it 8 s, then 1 s after each
+// argument, a key (Escape) or a button (a public method, as loadCity2).
 using System;
 using System.Linq;
 using UnityEngine;

@@ -16,6 +16,7 @@ public class accessImage : MonoBehaviour {
 			wImage = new WWW (imgurl);
 			yield return wImage;
 			wImage.LoadImageIntoTexture (tempTex);
+			Destroy (gImage.texture);
 			gImage.texture = tempTex;
 		}
 	}

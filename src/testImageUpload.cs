@@ -7,13 +7,15 @@ public class testImageUpload : MonoBehaviour {
 
 	IEnumerator Start(){
 		Texture2D tet = new Texture2D (320, 320);
+		Sprite image = null;
 		// Reloads forever into one reused texture; each pass builds a new sprite pivoted at its
 		// centre.
 		while (true) {
 			WWW www =new WWW(url);
 			yield return www;
 			www.LoadImageIntoTexture(tet);
-			Sprite image = Sprite.Create (tet, new Rect ( 0 , 0, tet.width , tet.height ) , new Vector2 ( 0.5f, 0.5f));
+			Destroy (image);
+			image = Sprite.Create (tet, new Rect ( 0 , 0, tet.width , tet.height ) , new Vector2 ( 0.5f, 0.5f));
 			GetComponent<Image>().sprite = image;	
 		}
 	}

@@ -29,6 +29,7 @@ namespace UnityEngine {
 		internal bool started;
 		Dictionary<IEnumerator, int> waits = new ();
 		public Transform transform => gameObject.transform;
+		public static void Destroy (object o) { }
 		public T GetComponent<T> () => gameObject.components.OfType<T> ().FirstOrDefault ();
 
 		public void StartCoroutine (IEnumerator routine) {
