@@ -6,16 +6,16 @@ public class testImageUpload : MonoBehaviour {
 	private string url ="http://images.earthcam.com/ec_metros/ourcams/fridays.jpg";
 
 	IEnumerator Start(){
-		Texture2D tet = new Texture2D (320, 320);
+		Texture2D tex = new Texture2D (320, 320);
 		Sprite image = null;
 		// Reloads forever into one reused texture; each pass builds a new sprite pivoted at its
 		// centre.
 		while (true) {
 			WWW www =new WWW(url);
 			yield return www;
-			www.LoadImageIntoTexture(tet);
+			www.LoadImageIntoTexture(tex);
 			Destroy (image);
-			image = Sprite.Create (tet, new Rect ( 0 , 0, tet.width , tet.height ) , new Vector2 ( 0.5f, 0.5f));
+			image = Sprite.Create (tex, new Rect ( 0 , 0, tex.width , tex.height ) , new Vector2 ( 0.5f, 0.5f));
 			GetComponent<Image>().sprite = image;	
 		}
 	}
